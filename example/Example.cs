@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class Example {
 	private static int frame;
-	private static GameObject maze, player, door, reset;
+	private static GameObject maze, rotGUI, player, door, reset;
 
 	// A new scene with each object and field that the scripts need, then Start on every object.
 	public static void Load () {
@@ -14,8 +14,8 @@ public static class Example {
 		CharacterController.floor = -11;
 		maze = new GameObject("MazeRoot");
 		MazeRotationController rotation = maze.AddComponent<MazeRotationController>();
-		rotation.rotGUI = new GameObject("RotationsText");
-		rotation.rotGUI.AddComponent<GUIText>();
+		rotGUI = rotation.rotGUI = new GameObject("RotationsText");
+		rotGUI.AddComponent<GUIText>();
 		player = new GameObject("Player");
 		player.AddComponent<CharacterController>();
 		PlayerController controller = player.AddComponent<PlayerController>();
@@ -66,7 +66,7 @@ public static class Example {
 			reset.SendMessage("OnMouseUp");
 		}
 		Send("Update");
-		return FormattableString.Invariant($"{++frame}: maze {maze.transform.eulerAngles.z:F1} | {GameObject.Find("RotationsText").guiText.text} | player {player.transform.position} | door {door.transform.position} x{door.transform.localScale.x:F2} | reset x{reset.transform.localScale.x:F2}");
+		return FormattableString.Invariant($"{++frame}: maze {maze.transform.eulerAngles.z:F1} | {rotGUI.guiText.text} | player {player.transform.position} | door {door.transform.position} x{door.transform.localScale.x:F2} | reset x{reset.transform.localScale.x:F2}");
 	}
 
 	public static void Main () {

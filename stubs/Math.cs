@@ -85,11 +85,11 @@ public struct Quaternion {
 			dot = -dot;
 			b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
 		}
-		float angle = MathF.Acos(Math.Min(dot, 1f));
-		if (MathF.Sin(angle) < 1e-5f) {
+		float angle = MathF.Acos(Math.Min(dot, 1f)), sin = MathF.Sin(angle);
+		if (sin < 1e-5f) {
 			return b;
 		}
-		float sa = MathF.Sin((1 - t) * angle) / MathF.Sin(angle), sb = MathF.Sin(t * angle) / MathF.Sin(angle);
+		float sa = MathF.Sin((1 - t) * angle) / sin, sb = MathF.Sin(t * angle) / sin;
 		return new Quaternion(sa * a.x + sb * b.x, sa * a.y + sb * b.y, sa * a.z + sb * b.z, sa * a.w + sb * b.w);
 	}
 }
