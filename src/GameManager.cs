@@ -54,7 +54,7 @@ public class GameManager : MonoBehaviour {
 	private void assignPositionsFromLevels(int lev){
 		maze.GetComponent<MazeRotationController>().rotationsRemaining = Levels.rotationsArr[lev];
 		player.transform.position = Levels.playerPosArr[lev];
-		goal.transform.position = Levels.golaPosArr[lev];
+		goal.transform.position = Levels.goalPosArr[lev];
 		platformsArr[0].transform.position = Levels.plat1PosArr[lev];
 		platformsArr[0].transform.rotation = Levels.plat1RotArr[lev];
 		platformsArr[0].transform.localScale = Levels.plat1SclArr[lev];

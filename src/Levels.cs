@@ -12,7 +12,7 @@ public class Levels : MonoBehaviour {
 	/// <summary>
 	/// Door position per level.
 	/// </summary>
-	public static Vector3[] golaPosArr = new Vector3[]{new Vector3(10.1f, -11f, 5.5f), new Vector3(11.3f, 9.6f, 5.5f), new Vector3(10.1f, -11f, 5.5f), new Vector3(3, -11f, 5.5f)};
+	public static Vector3[] goalPosArr = new Vector3[]{new Vector3(10.1f, -11f, 5.5f), new Vector3(11.3f, 9.6f, 5.5f), new Vector3(10.1f, -11f, 5.5f), new Vector3(3, -11f, 5.5f)};
 	
 	/******************************************************
 	 * 						PLATFORMS
