@@ -17,7 +17,7 @@ public class GameManager : MonoBehaviour {
 	private GameObject[] platformsArr;
 	private GameObject[] obstaclesArr;
 	private GameObject[] hingesArr;
-	private GameObject[] hazzardsArr;
+	private GameObject[] hazardsArr;
 	
 	private bool shrinkGoal = true;
 	
