@@ -101,8 +101,8 @@ public class MazeRotationController : MonoBehaviour {
 	
 	private void movePlayerTowardsCenter(){
 		if(movePlayerAllowed){
-			Vector3 zeroPlayerPOs = new Vector3(0, 0,  player.transform.position.z);
-			player.transform.position = Vector3.MoveTowards(player.transform.position, zeroPlayerPOs, 0.7f);
+			Vector3 centerPos = new Vector3(0, 0,  player.transform.position.z);
+			player.transform.position = Vector3.MoveTowards(player.transform.position, centerPos, 0.7f);
 		}
 		// One nudge per turn; re-enabled when the turn completes.
 		movePlayerAllowed = false;
